@@ -130,11 +130,8 @@ namespace UnityEngine {
 		}
 	}
 
-	public class Behaviour : Component {
+	public class MonoBehaviour : Component {
 		public bool enabled = true;
-	}
-
-	public class MonoBehaviour : Behaviour {
 		internal static List<(MonoBehaviour owner, IEnumerator routine, int frame)> waiting = new List<(MonoBehaviour, IEnumerator, int)>();
 		internal bool started;
 
