@@ -60,24 +60,18 @@ public class GameTests {
 		Load(1, 1);
 		Transform camera = Get<Transform>("tk2dCamera");
 		tk2dButton left = Get<tk2dButton>("buttonLeft"), right = Get<tk2dButton>("buttonRight");
-		Click("buttonLeft");
-		Application.Run(1.1f);
-		Assert.Equal(0, camera.position.x);
-		Click("buttonRight");
-		Assert.False(left.enabled || right.enabled);
-		Application.Run(1.1f);
-		Assert.Equal(4.5f, camera.position.x);
-		Assert.True(left.enabled && right.enabled);
-		Click("buttonRight");
-		Application.Run(1.1f);
-		Click("buttonRight");
-		Application.Run(1.1f);
-		Assert.Equal(9, camera.position.x);
-		Click("buttonLeft");
-		Assert.False(left.enabled || right.enabled);
-		Application.Run(1.1f);
-		Assert.Equal(4.5f, camera.position.x);
-		Assert.True(left.enabled && right.enabled);
+		void Pan (string button, float x) {
+			Click(button);
+			Assert.Equal(x != camera.position.x, !left.enabled && !right.enabled);
+			Application.Run(1.1f);
+			Assert.Equal(x, camera.position.x);
+			Assert.True(left.enabled && right.enabled);
+		}
+		Pan("buttonLeft", 0);
+		Pan("buttonRight", 4.5f);
+		Pan("buttonRight", 9);
+		Pan("buttonRight", 9);
+		Pan("buttonLeft", 4.5f);
 	}
 
 	[Theory]
