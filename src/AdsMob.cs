@@ -62,6 +62,7 @@ public static void InitializeAdmobBanner()
 
         // The smart banner spans the screen width at the top and is shown at once, without waiting
         // for the load to finish.
+        if (banner != null) banner.Destroy();
         banner = new BannerView("ca-app-pub-0000000000000000/0000000000", AdSize.SmartBanner, AdPosition.Top);
 
         AdRequest request = createAdRequest();

@@ -152,7 +152,8 @@ public class CashierScene : MonoBehaviour {
 		}
 	
 	void nextScene(){
-		
+		// Off until build index 1 loads, so a second press during the slide cannot raise the level again.
+		GameObject.Find("nextButton").GetComponent<tk2dButton>().enabled = false;
 		// The level is advanced before the order slides off. Level 3 stays at 3.
 		if(GameManager.Instance.level==1){
 			GameManager.Instance.level=2;

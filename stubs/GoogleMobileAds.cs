@@ -42,6 +42,10 @@ namespace GoogleMobileAds.Api {
 			this.size = size;
 			this.position = position;
 		}
+
+		public void Destroy () {
+			Console.WriteLine($"ad: BannerView {adUnitId} destroyed");
+		}
 	}
 
 	public class InterstitialAd : AdUnit {

@@ -170,6 +170,7 @@ public class GameTests {
 		InterstitialAd ad = AdsMob.interstitial;
 		Get<tk2dButton>("nextButton").enabled = true;
 		Click("nextButton");
+		Click("nextButton");
 		Assert.Equal(next, GameManager.Instance.level);
 		Application.Run(1.1f);
 		Assert.Equal(7, slid.position.x);
