@@ -27,10 +27,6 @@ public class AdsMob : MonoBehaviour
     public static InterstitialAd interstitial;
 
 
-	public AdsMob ()
-	{
-	}
-
     /// <summary>
     /// Called at the start of the game, this will initialise the Admob banner and interstitial.
     /// The banner is shown right away.
