@@ -32,7 +32,7 @@ public class Fishorders : MonoBehaviour {
 	}
 	void buyFish2(){
 		PlayerPrefs.SetInt("fishtype", 2);
-		pos.x = -2.240000f;
+		pos.x = -2.24f;
 		GameObject.Find("Particle System").transform.position = pos;
 		GameObject.Find("order1").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("order1 (2)").GetComponent<tk2dButton>().enabled = false;
@@ -50,7 +50,7 @@ public class Fishorders : MonoBehaviour {
 	}
 	void buyFish4(){
 		PlayerPrefs.SetInt("fishtype", 4);
-		pos.x = 11.640000f;
+		pos.x = 11.64f;
 		GameObject.Find("Particle System").transform.position = pos;
 		GameObject.Find("order1").GetComponent<tk2dButton>().enabled = false;
 		GameObject.Find("order1 (2)").GetComponent<tk2dButton>().enabled = false;
