@@ -66,7 +66,7 @@ public class CashierScene : MonoBehaviour {
 	
 	void twoB(){
 		calsString=calsString+2;
-		GameObject.Find("calamount").GetComponent<tk2dTextMesh>().text=string.Empty+calsString;
+		GameObject.Find("calamount").GetComponent<tk2dTextMesh>().text=calsString;
 		two=true;
 		// Disabling the pressed key stops a repeated digit. 5 is the second digit at every level,
 		// so every first digit hands over to it.
@@ -77,7 +77,7 @@ public class CashierScene : MonoBehaviour {
 	
 	void fiveB(){
 		calsString=calsString+5;
-		GameObject.Find("calamount").GetComponent<tk2dTextMesh>().text=string.Empty+calsString;
+		GameObject.Find("calamount").GetComponent<tk2dTextMesh>().text=calsString;
 		five=true;
 		GameObject.Find("5").GetComponent<tk2dButton>().enabled=false;
 		GameObject.Find("0").GetComponent<tk2dButton>().enabled = true;
@@ -85,14 +85,14 @@ public class CashierScene : MonoBehaviour {
 	}
 	void sixB(){
 		calsString=calsString+6;
-		GameObject.Find("calamount").GetComponent<tk2dTextMesh>().text=string.Empty+calsString;
+		GameObject.Find("calamount").GetComponent<tk2dTextMesh>().text=calsString;
 		six=true;
 		GameObject.Find("6").GetComponent<tk2dButton>().enabled=false;
 		GameObject.Find("5").GetComponent<tk2dButton>().enabled = true;
 	}
 	void sevenB(){
 		calsString=calsString+7;
-		GameObject.Find("calamount").GetComponent<tk2dTextMesh>().text=string.Empty+calsString;
+		GameObject.Find("calamount").GetComponent<tk2dTextMesh>().text=calsString;
 		seven=true;
 		GameObject.Find("7").GetComponent<tk2dButton>().enabled=false;
 		GameObject.Find("5").GetComponent<tk2dButton>().enabled = true;
@@ -100,7 +100,7 @@ public class CashierScene : MonoBehaviour {
 	
 	void zeroB(){
 		calsString=calsString+0;
-		GameObject.Find("calamount").GetComponent<tk2dTextMesh>().text=string.Empty+calsString;
+		GameObject.Find("calamount").GetComponent<tk2dTextMesh>().text=calsString;
 		zero=true;
 		// This is the last digit, so nothing further is enabled.
 		GameObject.Find("0").GetComponent<tk2dButton>().enabled=false;
