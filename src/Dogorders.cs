@@ -72,12 +72,12 @@ public class Dogorders : MonoBehaviour {
 	void changeScene(){
 		GameObject.Find("Particle System").GetComponent<ParticleSystem>().Play();
 		// Three seconds leave time for the particles before the ad and the load of build index 3.
-		StartCoroutine(WaitAndPrint(3.0f));
+		StartCoroutine(WaitAndLoadCashier(3.0f));
 		
 		
 	}
 	
-	IEnumerator WaitAndPrint(float waitTime) {
+	IEnumerator WaitAndLoadCashier(float waitTime) {
 		once=false;
 		
 		yield return new WaitForSeconds(waitTime);

@@ -62,10 +62,10 @@ public class Fishorders : MonoBehaviour {
 		GameObject.Find("Particle System").GetComponent<ParticleSystem>().Play();
 
 		// Particles play through a three second pause before the ad and the scene load.
-		StartCoroutine(WaitAndPrint(3.0F));
+		StartCoroutine(WaitAndLoadCashier(3.0F));
 	}
 
-	IEnumerator WaitAndPrint(float waitTime) {
+	IEnumerator WaitAndLoadCashier(float waitTime) {
 		once = false;
 		yield return new WaitForSeconds(waitTime);
 		AdsMob.ShowAdmobInterstitial();

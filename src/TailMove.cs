@@ -16,7 +16,7 @@ public class TailMove : MonoBehaviour {
             Debug.Log(111);
             transform.rotation = Quaternion.Euler(0, 0, 0);
 
-            StartCoroutine(WaitAndPrint(2));
+            StartCoroutine(WaitAndTurn(2));
             // Logs before the two-second wait ends.
             Debug.Log(222);
 
@@ -24,7 +24,7 @@ public class TailMove : MonoBehaviour {
     
     }
 
-    IEnumerator WaitAndPrint(float waitTime)
+    IEnumerator WaitAndTurn(float waitTime)
     {
         // Runs at once inside StartCoroutine, so the next FixedUpdate starts no second coroutine.
         once = false;
