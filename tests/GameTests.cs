@@ -1,4 +1,4 @@
-// One test a job of the plan, and the branches they rest on. The scenes are the example's own; the
+// One test a job of the game, and the branches they rest on. The scenes are the example's own; the
 // engine stand-in is static, so the tests run one at a time.
 using System.Linq;
 using GoogleMobileAds.Api;
